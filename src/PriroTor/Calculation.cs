@@ -364,12 +364,12 @@ namespace PriroTor
             double OACF = 1.0, EATR = 0.0;
             // Only a housed rotor gets leakage values: with no housing OACF stays 1 and EATR stays
             // 0. Both the with-purge and without-purge variants are stored below anyway.
-            if (this.HousingData.HasHousing && this.HousingData.PurgeType == PurgeType.None)
+            if (this.HousingData.HasHousing && this.HousingData.PurgeType == PurgeType.NoPurge)
             {
                 OACF = OACF_withoutP_main;
                 EATR = EATR_withoutP;
             }
-            else if (this.HousingData.HasHousing && this.HousingData.PurgeType != PurgeType.None)
+            else if (this.HousingData.HasHousing && this.HousingData.PurgeType != PurgeType.NoPurge)
             {
                 OACF = OACF_withP_main;
                 EATR = EATR_withP;
@@ -669,7 +669,7 @@ namespace PriroTor
                         default:
                             break;
                     }
-                    if (this.HousingData.PurgeType != PurgeType.None) { price += RotorDB.Purge_price[match]; }
+                    if (this.HousingData.PurgeType != PurgeType.NoPurge) { price += RotorDB.Purge_price[match]; }
 
                 }
             } else {
@@ -707,7 +707,7 @@ namespace PriroTor
                         default:
                             break;
                     }
-                    if (this.HousingData.PurgeType != PurgeType.None) { price += (1.0 - 0.01 * residue) * RotorDB.Purge_price[match] + 0.01 * residue * RotorDB.Purge_price[match + 1]; }
+                    if (this.HousingData.PurgeType != PurgeType.NoPurge) { price += (1.0 - 0.01 * residue) * RotorDB.Purge_price[match] + 0.01 * residue * RotorDB.Purge_price[match + 1]; }
 
                 }
             }
@@ -740,8 +740,8 @@ namespace PriroTor
             nomenclature.Append(this.HousingData.CasingHeight.ToString()).Append("x");
             nomenclature.Append(this.HousingData.CasingDepth.ToString()).Append(")-");
 
-            // Any purge type other than None is written as P2.
-            if (this.HousingData.PurgeType == PurgeType.None)//PN    
+            // Any purge type other than NoPurge is written as P2.
+            if (this.HousingData.PurgeType == PurgeType.NoPurge)//PN    
             {
                 nomenclature.Append("PN").Append("-");
             }
@@ -752,7 +752,7 @@ namespace PriroTor
             // Layout letter: A to D for horizontal and E to H for vertical, in the order
             // right-front, left-front, right-opposite and left-opposite. No purge gives the same
             // letter as right-front. Other housing types append no letter.
-            if ((this.HousingData.HousingType == HousingType.Horizontal && (this.HousingData.PurgeType == PurgeType.RightFront || this.HousingData.PurgeType == PurgeType.None)) || (this.HousingData.HousingType == HousingType.Horizontal && this.HousingData.PurgeType == PurgeType.None))
+            if ((this.HousingData.HousingType == HousingType.Horizontal && (this.HousingData.PurgeType == PurgeType.RightFront || this.HousingData.PurgeType == PurgeType.NoPurge)) || (this.HousingData.HousingType == HousingType.Horizontal && this.HousingData.PurgeType == PurgeType.NoPurge))
             {
                 nomenclature.Append("A");
             }
@@ -768,7 +768,7 @@ namespace PriroTor
             {
                 nomenclature.Append("D");
             }
-            else if ((this.HousingData.HousingType == HousingType.Vertical && (this.HousingData.PurgeType == PurgeType.RightFront || this.HousingData.PurgeType == PurgeType.None)) || (this.HousingData.HousingType == HousingType.Vertical && this.HousingData.PurgeType == PurgeType.None))
+            else if ((this.HousingData.HousingType == HousingType.Vertical && (this.HousingData.PurgeType == PurgeType.RightFront || this.HousingData.PurgeType == PurgeType.NoPurge)) || (this.HousingData.HousingType == HousingType.Vertical && this.HousingData.PurgeType == PurgeType.NoPurge))
             {
                 nomenclature.Append("E");
             }
