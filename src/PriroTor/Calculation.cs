@@ -106,9 +106,9 @@ namespace PriroTor
             this.RotorOutputData = default(RotorOutputData);
             this.RotorOutputData.dp2211 = deltaP;
             this.RotorOutputData.Diameter = this.RotorDiameter;
-            // Folds the two enum values into one key, five wave slots per foil type. If FoilType
-            // converts to 1 and WaveType to 2, the key is 1*5+2 = 7, which selects AH_XL below.
-            int typeDecimal = (int)waveFoil.FoilType * 5 + (int)waveFoil.WaveType;
+            // Folds the two enum values into one key, six wave slots per foil type. If FoilType
+            // converts to 1 and WaveType to 2, the key is 1*6+2 = 8, which selects AH_XL below.
+            int typeDecimal = (int)waveFoil.FoilType * 6 + (int)waveFoil.WaveType;
             switch (typeDecimal)
             {
                 case 0:
@@ -131,30 +131,33 @@ namespace PriroTor
                     this.RD = RotorDB.AL_M;
                     this.RotorOutputData.status = FactoringStatus.IsStopped;
                     break;
-                case 7:
+                case 8:
                     this.RD = RotorDB.AH_XL;
                     this.RotorOutputData.status = FactoringStatus.IsStopped;
                     break;
-                case 8:
+                case 9:
                     this.RD = RotorDB.AH_L;
                     this.RotorOutputData.status = FactoringStatus.IsStopped;
                     break;
-                case 13:
+                case 15:
                     this.RD = RotorDB.AZ_L;
                     this.RotorOutputData.status = FactoringStatus.IsProduced;
                     break;
-                case 15:
+                case 17:
                     this.RD = RotorDB.AZ_ML;
                     this.RotorOutputData.status = FactoringStatus.IsPlanning;
                     break;
-                case 18:
+                case 21:
                     this.RD = RotorDB.AZM_L;
                     this.RotorOutputData.status = FactoringStatus.IsProduced;
                     break;
-                // Any key without a case only sets status to NoSuchWave.
+                // Any key without a case has no coefficient set: status NoSuchWave, ErrorCode 4
+                // (the wave is not made for this foil), and the constructor returns before
+                // Calculate.
                 default:
                     this.RotorOutputData.status = FactoringStatus.NoSuchWave;
-                    break;
+                    this.RotorOutputData.ErrorCode = 4;
+                    return;
             }
             this.tempEffCorrection = effCorrection;
             // Drive lookup happens only when a housing is present. Without a housing there is no

@@ -3,8 +3,8 @@
  * optional casing data and price data, and checks them in a fixed order. The order is foil code,
  * wave code, drive and housing codes (only when a casing is requested), numeric ranges together
  * with drive size limits, and finally drive position rules. The first stage that fails ends the
- * call. Otherwise the values go to Calculation, whose results are flattened back into a
- * semicolon-separated reply. Every reply is built from 62 values, each followed by ';', and its
+ * call. Otherwise the values go to Calculation, whose results, unless it sets an ErrorCode, are
+ * flattened back into a semicolon-separated reply. Every reply is built from 62 values, each followed by ';', and its
  * first value equals the returned code.
  */
 using System;
@@ -419,6 +419,12 @@ namespace PriroTor
             // Every result read below comes from this one object, built only after all checks have
             // passed.
             var calculation = new Calculation(exhaustInlet, exhaustFlow, supplyInlet, CasingWidth, wavefoil, housing, Dimension, pricepassword, 0.0);
+            if (calculation.RotorOutputData.ErrorCode != 0)
+            {
+                errorcode = calculation.RotorOutputData.ErrorCode;
+                OutputString = errorcode + ";" + string.Concat(Enumerable.Repeat("0;", 61));
+                return errorcode;
+            }
             // Doubles and enums are appended through their ToString, so numbers use the current
             // culture's decimal separator and enums appear by member name, for example a drive
             // type as 'ST'.

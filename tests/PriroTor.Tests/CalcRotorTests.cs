@@ -96,6 +96,8 @@ namespace PriroTor.Tests
 
         [Theory]
         [InlineData(4, "4=Q")]
+        [InlineData(4, "0=H", "4=UL")]
+        [InlineData(4, "0=M", "4=UL")]
         [InlineData(20, "11=XX", "12=QQ")]
         [InlineData(19, "11=XX")]
         [InlineData(21, "12=ST", "3=800")]
