@@ -4,8 +4,8 @@
  * wave code, drive and housing codes (only when a casing is requested), numeric ranges together
  * with drive size limits, and finally drive position rules. The first stage that fails ends the
  * call. Otherwise the values go to Calculation, whose results, unless it sets an ErrorCode, are
- * flattened back into a semicolon-separated reply. Every reply is built from 62 values, each followed by ';', and its
- * first value equals the returned code.
+ * flattened back into a semicolon-separated reply. Every reply is built from 62 values, each
+ * followed by ';', and its first value equals the returned code.
  */
 using System;
 using System.IO;
