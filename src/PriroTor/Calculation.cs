@@ -8,7 +8,6 @@
  * turn those into properties. It finishes by calling GetNomenclature, GetMass and GetPrice and by
  * computing a winter efficiency figure and its class.
  */
-using PriroTor;
 using System;
 using System.Linq;
 using System.Text;
