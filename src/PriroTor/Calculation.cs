@@ -107,8 +107,8 @@ namespace PriroTor
             this.RotorOutputData.Diameter = this.RotorDiameter;
             // Folds the two enum values into one key, six wave slots per foil type. If FoilType
             // converts to 1 and WaveType to 2, the key is 1*6+2 = 8, which selects AH_XL below.
-            int typeDecimal = (int)waveFoil.FoilType * 6 + (int)waveFoil.WaveType;
-            switch (typeDecimal)
+            int typeKey = (int)waveFoil.FoilType * 6 + (int)waveFoil.WaveType;
+            switch (typeKey)
             {
                 case 0:
                     this.RD = RotorDB.AL_UL;
@@ -418,12 +418,12 @@ namespace PriroTor
             humRatioDeltaMain = Math.Max(humRatioDeltaMain, 0.0);
 
             // The same clamped cubic, used as the exhaust-side base value.
-            double SHumRatioDeltaMain = Math.Max(RD.HUM_EFF[0] * Math.Pow(1000.0 * (this.ExhaustIndoorData.HumRatio - this.SupplyOutdoorData.HumRatio), 3.0) + RD.HUM_EFF[1] * Math.Pow(1000.0 * (this.ExhaustIndoorData.HumRatio - this.SupplyOutdoorData.HumRatio), 2.0) + RD.HUM_EFF[2] * 1000.0 * (this.ExhaustIndoorData.HumRatio - this.SupplyOutdoorData.HumRatio) + RD.HUM_EFF[3] + RD.HUM_EFF[4], 0.0);
+            double exhHumRatioDeltaMain = Math.Max(RD.HUM_EFF[0] * Math.Pow(1000.0 * (this.ExhaustIndoorData.HumRatio - this.SupplyOutdoorData.HumRatio), 3.0) + RD.HUM_EFF[1] * Math.Pow(1000.0 * (this.ExhaustIndoorData.HumRatio - this.SupplyOutdoorData.HumRatio), 2.0) + RD.HUM_EFF[2] * 1000.0 * (this.ExhaustIndoorData.HumRatio - this.SupplyOutdoorData.HumRatio) + RD.HUM_EFF[3] + RD.HUM_EFF[4], 0.0);
             
             // The supply humidity efficiency adds exhTempEfficiencyCorrection, and the exhaust
             // side adds supTempEfficiencyCorrection.
             double supHumEfficiencyMain = humRatioDeltaMain + exhTempEfficiencyCorrection;
-            double exhHumEfficiencyMain = SHumRatioDeltaMain + supTempEfficiencyCorrection;
+            double exhHumEfficiencyMain = exhHumRatioDeltaMain + supTempEfficiencyCorrection;
             // Velocity correction for humidity efficiency is a quadratic in each stream's own face
             // velocity.
             double supHumEfficiencyCorrection = RD.HUM_EFF_CORRECTION_SPEED[0] * Math.Pow(this.SupplyOutputData.Velocity, 2.0) + RD.HUM_EFF_CORRECTION_SPEED[1] * this.SupplyOutputData.Velocity + RD.HUM_EFF_CORRECTION_SPEED[2];
@@ -535,7 +535,7 @@ namespace PriroTor
         internal double GetMass()
         {
             double AditionalMass = 0;
-            double purgeMass, boxMass;
+            double purgeMass, driveMass;
             double diameterWorkPosition;
             double surfaceArea;
             // Unlike Calculate, this uses the full annulus (pi/4) and the nominal diameter rather
@@ -563,7 +563,7 @@ namespace PriroTor
                 }
             }
             // The face area times RD.FoilDensity gives the wheel's share of the mass.
-            double rotorVolume = surfaceArea * this.RD.FoilDensity;
+            double rotorMass = surfaceArea * this.RD.FoilDensity;
             // Working diameter uses the same offsets as in Calculate. Here it only sizes the hole
             // cut into the casing panel.
             if (this.RotorDiameter < 800.0)
@@ -586,24 +586,24 @@ namespace PriroTor
                 
                 // Casing panel area minus the rotor circle, from mm2 to m2, doubled and raised by
                 // 10 %. For 1100 x 1100 at 994 mm: (1210000-775996)*1e-6*2*1.1 is about 0.955.
-                double boxAir = 1e-06 * (this.HousingData.CasingHeight * this.HousingData.CasingWidth - Math.PI * diameterWorkPosition * diameterWorkPosition * 0.25) * 2.0 * 1.1;
+                double panelArea = 1e-06 * (this.HousingData.CasingHeight * this.HousingData.CasingWidth - Math.PI * diameterWorkPosition * diameterWorkPosition * 0.25) * 2.0 * 1.1;
                 // Panel areas below 3.32 use the korpusoMazoSvoris quadratic, and larger ones use
                 // korpusoDidelioSvoris.
-                if (boxAir < 3.32)
+                if (panelArea < 3.32)
                 {
-                    AditionalMass = RotorDB.korpusoMazoSvoris[0] * Math.Pow(boxAir, 2) + RotorDB.korpusoMazoSvoris[1] * boxAir + RotorDB.korpusoMazoSvoris[2];
+                    AditionalMass = RotorDB.korpusoMazoSvoris[0] * Math.Pow(panelArea, 2) + RotorDB.korpusoMazoSvoris[1] * panelArea + RotorDB.korpusoMazoSvoris[2];
                 }
                 else
                 {
-                    AditionalMass = RotorDB.korpusoDidelioSvoris[0] * Math.Pow(boxAir, 2) + RotorDB.korpusoDidelioSvoris[1] * boxAir + RotorDB.korpusoDidelioSvoris[2];
+                    AditionalMass = RotorDB.korpusoDidelioSvoris[0] * Math.Pow(panelArea, 2) + RotorDB.korpusoDidelioSvoris[1] * panelArea + RotorDB.korpusoDidelioSvoris[2];
                 }
             }
             // Drive mass comes from DriveInfo whether or not a housing is present.
-            boxMass = this.DriveInfo.Mass;
+            driveMass = this.DriveInfo.Mass;
             // A quadratic in diameter with elementuSvoris coefficients. It is added for every
             // configuration, whatever the purge type.
             purgeMass = RotorDB.elementuSvoris[0] * this.RotorDiameter * this.RotorDiameter + RotorDB.elementuSvoris[1] * this.RotorDiameter + RotorDB.elementuSvoris[2];
-            return rotorVolume + AditionalMass + boxMass + purgeMass;
+            return rotorMass + AditionalMass + driveMass + purgeMass;
         }
 
         /// <summary>
@@ -644,8 +644,8 @@ namespace PriroTor
                 {
                     // Casing price is a cubic in casing width times height in mm2. It is integer
                     // arithmetic before the conversion to double.
-                    int HouAI = this.HousingData.CasingWidth * this.HousingData.CasingHeight;
-                    price += RotorDB.Casing_price[0] * Math.Pow(HouAI, 3) + RotorDB.Casing_price[1] * Math.Pow(HouAI, 2) + RotorDB.Casing_price[2] * HouAI + RotorDB.Casing_price[3];
+                    int casingArea = this.HousingData.CasingWidth * this.HousingData.CasingHeight;
+                    price += RotorDB.Casing_price[0] * Math.Pow(casingArea, 3) + RotorDB.Casing_price[1] * Math.Pow(casingArea, 2) + RotorDB.Casing_price[2] * casingArea + RotorDB.Casing_price[3];
                     // Drive price uses the type from the chosen DriveInfo, not the requested
                     // HousingData.DriveType.
                     switch (this.DriveInfo.DriveType)
@@ -684,8 +684,8 @@ namespace PriroTor
                 price += (1.0 - 0.01 * residue) * RotorDB.Dirzas_price[match] + 0.01 * residue * RotorDB.Dirzas_price[match + 1];
                 if (this.HousingData.HasHousing)
                 {
-                    int HouAI = this.HousingData.CasingWidth * this.HousingData.CasingHeight;
-                    price += RotorDB.Casing_price[0] * Math.Pow(HouAI, 3) + RotorDB.Casing_price[1] * Math.Pow(HouAI, 2) + RotorDB.Casing_price[2] * HouAI + RotorDB.Casing_price[3];
+                    int casingArea = this.HousingData.CasingWidth * this.HousingData.CasingHeight;
+                    price += RotorDB.Casing_price[0] * Math.Pow(casingArea, 3) + RotorDB.Casing_price[1] * Math.Pow(casingArea, 2) + RotorDB.Casing_price[2] * casingArea + RotorDB.Casing_price[3];
                     switch (this.DriveInfo.DriveType)
                     {
                         case DriveType.ST:
