@@ -60,8 +60,8 @@ namespace PriroTor
             string DriveCode = substr[12];
             int HousingOn; int.TryParse(substr[13], out HousingOn);
             // Field 15 is read before field 14, so field positions, not the order of these lines,
-            // define the layout: 14 is pressure and 15 the dimension value handed to Calculation.
-            int Dimension; int.TryParse(substr[15], out Dimension);
+            // define the layout: 14 is pressure and 15 the dp22-11 pressure difference in Pa.
+            int DeltaP; int.TryParse(substr[15], out DeltaP);
             int AtmPressure; int.TryParse(substr[14], out AtmPressure);
             
             // Starts from default enum values; each switch below fills one member or sets an error
@@ -385,22 +385,22 @@ namespace PriroTor
                 return errorcode;
             }
 
-            // The exhaust side is split in two: exhaustInlet carries temperature, humidity and
-            // pressure, and exhaustFlow only the standard volume flow and pressure. supplyInlet
+            // The outdoor air is split in two: freshAir carries temperature, humidity and
+            // pressure, and supplyFlow only the standard volume flow and pressure. extractAir
             // carries all of these in one object.
-            var exhaustInlet = new AirStateData
+            var freshAir = new AirStateData
             {
                 Temperature = ExhInTemp,
                 RelHumidity = ExhInHumRelat,
                 AtmPressure = AtmPressure
             };
-            var exhaustFlow = new AirStateData
+            var supplyFlow = new AirStateData
             {
                 VolumeFlowrateStandard = ExhInVol,
                 AtmPressure = AtmPressure
             };
 
-            var supplyInlet = new AirStateData
+            var extractAir = new AirStateData
             {
                 Temperature = SupInTemp,
                 RelHumidity = SupInHumRelat,
@@ -418,7 +418,7 @@ namespace PriroTor
 
             // Every result read below comes from this one object, built only after all checks have
             // passed.
-            var calculation = new Calculation(exhaustInlet, exhaustFlow, supplyInlet, CasingWidth, wavefoil, housing, Dimension, pricepassword, 0.0);
+            var calculation = new Calculation(freshAir, supplyFlow, extractAir, CasingWidth, wavefoil, housing, DeltaP, pricepassword, 0.0);
             if (calculation.RotorOutputData.ErrorCode != 0)
             {
                 errorcode = calculation.RotorOutputData.ErrorCode;
